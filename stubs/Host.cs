@@ -1,5 +1,5 @@
 // Stand-in for the phone: Android and Xamarin.Forms' Android platform, which start the app and pass it its lifecycle.
-#:project ../002_Pelvolor/Pelvolor.csproj
+#:project ../Pelvolor/Pelvolor.csproj
 #:property PublishAot=false
 #:property Nullable=disable
 using System.Reflection;
